@@ -149,6 +149,7 @@ public class AdsNetwork : MonoBehaviour
 
 	private void SetupChartboostDelegate()
 	{
+		Chartboost.didCompleteRewardedVideo -= HandleChartboostVideoReward;
 		Chartboost.didCompleteRewardedVideo += HandleChartboostVideoReward;
 	}
 

@@ -17,10 +17,10 @@ public class GamePlaymanager : MonoBehaviour {
 	public GameObject mainGate;
 
     /// <summary>
-    /// Set in Start rather than Awake; LevelsManager.Start also reads _instance, so that works only
-    /// if this Start runs first.
+    /// Set in Awake, as GamePlayUI does: every Awake runs before any Start, so LevelsManager.Start
+    /// can read _instance.
     /// </summary>
-    void Start () {
+    void Awake () {
 	    _instance = this;
 	}
 	void Update () {
