@@ -61,7 +61,6 @@ namespace UnityEngine
 	public class Component
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public class MonoBehaviour : Component
